@@ -69,8 +69,8 @@ class ADel : MonoBehaviour
         angle = speed;
         // Scale factors map the base design resolution to the current screen. For example, a
         // screen twice the base width gives 2, so x 237 becomes 474.
-        m_fScaleWidth = float.Parse(Screen.width.ToString()) / GlobalData.BaseWidth;
-        m_fScaleHeight = float.Parse(Screen.height.ToString()) / GlobalData.BaseHeight;
+        m_fScaleWidth = (float)Screen.width / GlobalData.BaseWidth;
+        m_fScaleHeight = (float)Screen.height / GlobalData.BaseHeight;
 
         buttonstyle = new GUIStyle();
         tex_play = Resources.Load("Buttons/1_era") as Texture2D;
