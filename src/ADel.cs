@@ -119,12 +119,9 @@ class ADel : MonoBehaviour
             GUIUtility.RotateAroundPivot(angle, GUIUtility.ScreenToGUIPoint(new Vector2(rotaion_x, rotaion_y)));
             buttonstyle.normal.background = dikuang1light;
             GUI.DrawTexture(GetRealRect(light_x, light_y, light_width, light_height), dikuang1light);
-            if(isRotation==true)
-            {
-                // This reverses the rotation so the hint texture and buttons that follow are drawn
-                // upright.
-                GUIUtility.RotateAroundPivot(-angle, GUIUtility.ScreenToGUIPoint(new Vector2(rotaion_x, rotaion_y)));
-            }
+            // This reverses the rotation so the hint texture and buttons that follow are drawn
+            // upright.
+            GUIUtility.RotateAroundPivot(-angle, GUIUtility.ScreenToGUIPoint(new Vector2(rotaion_x, rotaion_y)));
 
         }
         else
@@ -133,10 +130,8 @@ class ADel : MonoBehaviour
             GUI.DrawTexture(GetRealRect(light_x, light_y, light_width, light_height), dikuang1light);
         }
 
-                Texture2D tex_temp = tex_FailedHintProp;
-                Texture2D tex_Tipstemp = tex_FailedHintPropTips;
-                GUI.DrawTexture(GetRealRect(btn_x, btn_y, text_Value, text_Value), tex_temp);
-                GUI.DrawTexture(GetRealRect(warn_x, warn_y, warn_width, warn_height), tex_Tipstemp);
+        GUI.DrawTexture(GetRealRect(btn_x, btn_y, text_Value, text_Value), tex_FailedHintProp);
+        GUI.DrawTexture(GetRealRect(warn_x, warn_y, warn_width, warn_height), tex_FailedHintPropTips);
 
         buttonstyle.normal.background = tex_no;
         // The cancel and ok "width" fields act as x positions here, and btn_height acts as the y
