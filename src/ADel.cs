@@ -107,7 +107,7 @@ class ADel : MonoBehaviour
     {
         // This is drawn before BeginGroup, so it stays in screen coordinates and is not clipped by
         // the group.
-        FlowMose();
+        ShowMousePosition();
         #region 失败提示
         buttonstyle.normal.background = tex_FailedWarnTipsBg;
         // Every rect inside the group is relative to this group's scaled origin.
@@ -153,7 +153,7 @@ class ADel : MonoBehaviour
     {
         return new Rect(x * m_fScaleWidth, y * m_fScaleHeight, width * m_fScaleWidth, height * m_fScaleHeight);
     }
-    void FlowMose()
+    void ShowMousePosition()
     {
         GUI.Label(new Rect(10, 10, 100, 30), Input.mousePosition.ToString());
     }
