@@ -29,10 +29,10 @@ class ADel : MonoBehaviour
     public bool isRotation;
 
     Texture2D tex_FailedWarnTips, tex_FailedWarnTipsBg, dikuang1light;
-    Texture2D tex_Failedfantasmas;
+    Texture2D tex_FailedHighSpeedRail;
     Texture2D tex_Failedcoches;
     Texture2D tex_FailedHintProp;
-    Texture2D tex_FailedfantasmasTips;
+    Texture2D tex_FailedHighSpeedRailTips;
     Texture2D tex_FailedcochesTips;
     Texture2D tex_FailedHintPropTips;
 
@@ -80,11 +80,11 @@ class ADel : MonoBehaviour
         tex_FailedWarnTipsBg = Resources.Load("Buttons/dikuang2") as Texture2D;
         dikuang1light = Resources.Load("Buttons/dikuang1light") as Texture2D;
 
-        tex_Failedfantasmas = Resources.Load("Buttons/recoverhigh-speedrail_0") as Texture2D;
+        tex_FailedHighSpeedRail = Resources.Load("Buttons/recoverhigh-speedrail_0") as Texture2D;
         tex_Failedcoches = Resources.Load("Buttons/removecar_0") as Texture2D;
         tex_FailedHintProp = Resources.Load("Buttons/solution_0") as Texture2D;
 
-        tex_FailedfantasmasTips = Resources.Load("Buttons/qudiaogaotie_faile") as Texture2D;
+        tex_FailedHighSpeedRailTips = Resources.Load("Buttons/qudiaogaotie_faile") as Texture2D;
         tex_FailedcochesTips = Resources.Load("Buttons/qudiaoqiche_faile") as Texture2D;
         tex_FailedHintPropTips = Resources.Load("Buttons/shiyongtishidaoju_faile") as Texture2D;
     }
